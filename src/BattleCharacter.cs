@@ -53,7 +53,7 @@ namespace CardTest
             }
             else
             {
-                iHP -= aNum;
+                Damage(aNum);
             }
         }
 
