@@ -6,8 +6,6 @@ namespace CardTest.Tests
 {
     public class DeckEditTests
     {
-        static int[] StartDeck = { 10, 10, 11, 11, 11, 11, 11, 11, 101, 101, 111 };
-
         // カードの青い枠と、その中の文字があるか
         static bool IsCardDrawn(Bitmap aBitmap, Point aPosition)
         {
@@ -15,19 +13,8 @@ namespace CardTest.Tests
             {
                 return false;
             }
-            int lDark = 0;
-            for (int x = 1; x < BattleCardObject.CardWidth; x++)
-            {
-                for (int y = 1; y < BattleCardObject.CardHeight; y++)
-                {
-                    Color lColor = aBitmap.GetPixel(aPosition.X + x, aPosition.Y + y);
-                    if (lColor.R < 100 && lColor.G < 100 && lColor.B < 100)
-                    {
-                        lDark++;
-                    }
-                }
-            }
-            return lDark > 100;
+            Rectangle lInside = new Rectangle(aPosition.X + 1, aPosition.Y + 1, BattleCardObject.CardWidth - 1, BattleCardObject.CardHeight - 1);
+            return FormDriver.DarkPixels(aBitmap, lInside) > 100;
         }
 
         [Fact]
@@ -37,11 +24,11 @@ namespace CardTest.Tests
             using (DeckEdit lForm = FormDriver.ShowDeckEdit(out lDeck))
             {
                 Bitmap lBitmap = FormDriver.Paint(lForm);
-                for (int i = 0; i < StartDeck.Length; i++)
+                for (int i = 0; i < FormDriver.StartDeck.Length; i++)
                 {
                     Assert.True(IsCardDrawn(lBitmap, FormDriver.CardPosition(lForm, i)), "card " + i);
                 }
-                Assert.False(IsCardDrawn(lBitmap, FormDriver.CardPosition(lForm, StartDeck.Length)));
+                Assert.False(IsCardDrawn(lBitmap, FormDriver.CardPosition(lForm, FormDriver.StartDeck.Length)));
             }
         }
 
@@ -55,7 +42,7 @@ namespace CardTest.Tests
                 FormDriver.ClickCard(lForm, 0);
                 FormDriver.ClickCard(lForm, 10);
                 FormDriver.Press(lForm, "Delete");
-                Assert.Equal(StartDeck.Take(10), lDeck.iCardIDList);
+                Assert.Equal(FormDriver.StartDeck.Take(10), lDeck.iCardIDList);
 
                 FormDriver.Press(lForm, "AllSelect");
                 FormDriver.Press(lForm, "AllDeselect");

@@ -13,11 +13,14 @@ namespace CardTest.Tests
     // フォームを、人が使うときと同じイベントから動かす補助
     static class FormDriver
     {
+        // Program.Main の初期デッキ
+        public static int[] StartDeck = { 10, 10, 11, 11, 11, 11, 11, 11, 101, 101, 111 };
+
         // Program.Main と同じカードデータ、デッキ、コレクションで DeckEdit を開く
         public static DeckEdit ShowDeckEdit(out CardDeck aDeck)
         {
             aDeck = new CardDeck();
-            foreach (int lID in new[] { 10, 10, 11, 11, 11, 11, 11, 11, 101, 101, 111 })
+            foreach (int lID in StartDeck)
             {
                 aDeck.Add(lID);
             }
@@ -52,9 +55,14 @@ namespace CardTest.Tests
             Click(aForm, lPosition.X + BattleCardObject.CardWidth / 2, lPosition.Y + BattleCardObject.CardHeight / 2);
         }
 
+        public static Button Button(Form aForm, string aText)
+        {
+            return aForm.Controls.OfType<Button>().First(b => b.Text == aText);
+        }
+
         public static void Press(Form aForm, string aText)
         {
-            aForm.Controls.OfType<Button>().First(b => b.Text == aText).PerformClick();
+            Button(aForm, aText).PerformClick();
         }
 
         // フォーム自身の Paint イベントで描かれた絵
@@ -68,6 +76,24 @@ namespace CardTest.Tests
                     .Invoke(aForm, new object[] { new PaintEventArgs(lGraphics, aForm.ClientRectangle) });
             }
             return lBitmap;
+        }
+
+        // 範囲の中の黒い (文字の) 点の数
+        public static int DarkPixels(Bitmap aBitmap, Rectangle aArea)
+        {
+            int lDark = 0;
+            for (int x = aArea.Left; x < aArea.Right; x++)
+            {
+                for (int y = aArea.Top; y < aArea.Bottom; y++)
+                {
+                    Color lColor = aBitmap.GetPixel(x, y);
+                    if (lColor.R < 100 && lColor.G < 100 && lColor.B < 100)
+                    {
+                        lDark++;
+                    }
+                }
+            }
+            return lDark;
         }
     }
 }
