@@ -1,4 +1,3 @@
-using CardTest;
 using System;
 using System.Data;
 using System.Drawing;
@@ -160,7 +159,7 @@ namespace CardTest
                 //プレイヤターン
                 for (int i = 0; i < lBCDeck.iHandCardIDList.Count; i++)
                 {
-                    System.Drawing.Rectangle lRect = new Rectangle(100 + i * 102, this.ClientRectangle.Height - 200, BattleCardObject.CardWidth, BattleCardObject.CardHeight);
+                    Rectangle lRect = new Rectangle(100 + i * 102, this.ClientRectangle.Height - 200, BattleCardObject.CardWidth, BattleCardObject.CardHeight);
                     if (lRect.Contains(e.X, e.Y))
                     {
                         BattleCardObject lBCO = lBCDeck.iHandCardIDList[i];
