@@ -15,63 +15,63 @@ namespace CardTest
 
         private void InitializeComponent()
         {
-            this.button_1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.button_BattleStart = new System.Windows.Forms.Button();
+            this.button_Stock = new System.Windows.Forms.Button();
+            this.button_Delete = new System.Windows.Forms.Button();
+            this.button_AllSelect = new System.Windows.Forms.Button();
+            this.button_AllDeselect = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // button_1
+            // button_BattleStart
             // 
-            this.button_1.Location = new System.Drawing.Point(156, 13);
-            this.button_1.Name = "button_1";
-            this.button_1.Size = new System.Drawing.Size(75, 23);
-            this.button_1.TabIndex = 0;
-            this.button_1.Text = "BattleStart";
-            this.button_1.UseVisualStyleBackColor = true;
-            this.button_1.Click += new System.EventHandler(this.button_1_Click);
+            this.button_BattleStart.Location = new System.Drawing.Point(156, 13);
+            this.button_BattleStart.Name = "button_BattleStart";
+            this.button_BattleStart.Size = new System.Drawing.Size(75, 23);
+            this.button_BattleStart.TabIndex = 0;
+            this.button_BattleStart.Text = "BattleStart";
+            this.button_BattleStart.UseVisualStyleBackColor = true;
+            this.button_BattleStart.Click += new System.EventHandler(this.button_BattleStart_Click);
             // 
-            // button2
+            // button_Stock
             // 
-            this.button2.Location = new System.Drawing.Point(311, 12);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "Stock";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button_Stock.Location = new System.Drawing.Point(311, 12);
+            this.button_Stock.Name = "button_Stock";
+            this.button_Stock.Size = new System.Drawing.Size(75, 23);
+            this.button_Stock.TabIndex = 1;
+            this.button_Stock.Text = "Stock";
+            this.button_Stock.UseVisualStyleBackColor = true;
+            this.button_Stock.Click += new System.EventHandler(this.button_Stock_Click);
             // 
-            // button3
+            // button_Delete
             // 
-            this.button3.Location = new System.Drawing.Point(392, 12);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 2;
-            this.button3.Text = "Delete";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.button_Delete.Location = new System.Drawing.Point(392, 12);
+            this.button_Delete.Name = "button_Delete";
+            this.button_Delete.Size = new System.Drawing.Size(75, 23);
+            this.button_Delete.TabIndex = 2;
+            this.button_Delete.Text = "Delete";
+            this.button_Delete.UseVisualStyleBackColor = true;
+            this.button_Delete.Click += new System.EventHandler(this.button_Delete_Click);
             // 
-            // button1
+            // button_AllSelect
             // 
-            this.button1.Location = new System.Drawing.Point(542, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "AllSelect";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_AllSelect.Location = new System.Drawing.Point(542, 12);
+            this.button_AllSelect.Name = "button_AllSelect";
+            this.button_AllSelect.Size = new System.Drawing.Size(75, 23);
+            this.button_AllSelect.TabIndex = 3;
+            this.button_AllSelect.Text = "AllSelect";
+            this.button_AllSelect.UseVisualStyleBackColor = true;
+            this.button_AllSelect.Click += new System.EventHandler(this.button_AllSelect_Click);
             // 
-            // button4
+            // button_AllDeselect
             // 
-            this.button4.Location = new System.Drawing.Point(623, 12);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 4;
-            this.button4.Text = "AllDeselect";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.button_AllDeselect.Location = new System.Drawing.Point(623, 12);
+            this.button_AllDeselect.Name = "button_AllDeselect";
+            this.button_AllDeselect.Size = new System.Drawing.Size(75, 23);
+            this.button_AllDeselect.TabIndex = 4;
+            this.button_AllDeselect.Text = "AllDeselect";
+            this.button_AllDeselect.UseVisualStyleBackColor = true;
+            this.button_AllDeselect.Click += new System.EventHandler(this.button_AllDeselect_Click);
             // 
             // label1
             // 
@@ -89,11 +89,11 @@ namespace CardTest
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(735, 529);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.button4);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.button3);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button_1);
+            this.Controls.Add(this.button_AllDeselect);
+            this.Controls.Add(this.button_AllSelect);
+            this.Controls.Add(this.button_Delete);
+            this.Controls.Add(this.button_Stock);
+            this.Controls.Add(this.button_BattleStart);
             this.Name = "DeckEdit";
             this.Text = "DeckEdit";
             this.Load += new System.EventHandler(this.DeckEdit_Load);
@@ -105,11 +105,11 @@ namespace CardTest
 
         }
 
-        private System.Windows.Forms.Button button_1;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button_BattleStart;
+        private System.Windows.Forms.Button button_Stock;
+        private System.Windows.Forms.Button button_Delete;
+        private System.Windows.Forms.Button button_AllSelect;
+        private System.Windows.Forms.Button button_AllDeselect;
         private System.Windows.Forms.Label label1;
     }
 }

@@ -59,7 +59,7 @@ namespace CardTest
             Invalidate();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_AllSelect_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < iSelected.Length; i++)
             {
@@ -68,7 +68,7 @@ namespace CardTest
             Invalidate();
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void button_AllDeselect_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < iSelected.Length; i++)
             {
@@ -88,7 +88,7 @@ namespace CardTest
             Invalidate();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void button_Stock_Click(object sender, EventArgs e)
         {
             if (iDeckAddForm == null)
             {
@@ -98,7 +98,7 @@ namespace CardTest
             Invalidate();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void button_Delete_Click(object sender, EventArgs e)
         {
             for (int i = iSelected.Length - 1; i >= 0; i --)
             {
@@ -115,7 +115,7 @@ namespace CardTest
             UpdateBattleDeck();
         }
 
-        private void button_1_Click(object sender, EventArgs e)
+        private void button_BattleStart_Click(object sender, EventArgs e)
         {
             CardDeck aAICardDeck = new CardDeck();
             int aAttackCardID = 11;

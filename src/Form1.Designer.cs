@@ -28,38 +28,38 @@ namespace CardTest
         /// </summary>
         private void InitializeComponent()
         {
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.button_NextTurn = new System.Windows.Forms.Button();
+            this.button_EnemyAction = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // button1
+            // button_NextTurn
             // 
-            this.button1.Location = new System.Drawing.Point(623, 291);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(97, 23);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "NextTurn";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_NextTurn.Location = new System.Drawing.Point(623, 291);
+            this.button_NextTurn.Name = "button_NextTurn";
+            this.button_NextTurn.Size = new System.Drawing.Size(97, 23);
+            this.button_NextTurn.TabIndex = 0;
+            this.button_NextTurn.Text = "NextTurn";
+            this.button_NextTurn.UseVisualStyleBackColor = true;
+            this.button_NextTurn.Click += new System.EventHandler(this.button_NextTurn_Click);
             // 
-            // button2
+            // button_EnemyAction
             // 
-            this.button2.Enabled = false;
-            this.button2.Location = new System.Drawing.Point(623, 262);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(97, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "EnemyAction";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button_EnemyAction.Enabled = false;
+            this.button_EnemyAction.Location = new System.Drawing.Point(623, 262);
+            this.button_EnemyAction.Name = "button_EnemyAction";
+            this.button_EnemyAction.Size = new System.Drawing.Size(97, 23);
+            this.button_EnemyAction.TabIndex = 1;
+            this.button_EnemyAction.Text = "EnemyAction";
+            this.button_EnemyAction.UseVisualStyleBackColor = true;
+            this.button_EnemyAction.Click += new System.EventHandler(this.button_EnemyAction_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(952, 615);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button_EnemyAction);
+            this.Controls.Add(this.button_NextTurn);
             this.Name = "Form1";
             this.Text = "Form1";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
@@ -72,7 +72,7 @@ namespace CardTest
 
         #endregion
 
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button_NextTurn;
+        private System.Windows.Forms.Button button_EnemyAction;
     }
 }

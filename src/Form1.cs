@@ -81,7 +81,7 @@ namespace CardTest
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_NextTurn_Click(object sender, EventArgs e)
         {
             this.iPlayerToast.Clear();
             this.iEnemyToast.Clear();
@@ -98,7 +98,7 @@ namespace CardTest
             this.Invalidate();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void button_EnemyAction_Click(object sender, EventArgs e)
         {
             //敵のターン
             BattleCardObject lBCO = this.iEnemyAI.ActionUseCard(this.iBattleField);
@@ -141,13 +141,13 @@ namespace CardTest
         {
             if (this.iBattleField.iTrunIndex == 0)
             {
-                this.button1.Enabled = true;
-                this.button2.Enabled = false;
+                this.button_NextTurn.Enabled = true;
+                this.button_EnemyAction.Enabled = false;
             }
             else
             {
-                this.button1.Enabled = false;
-                this.button2.Enabled = true;
+                this.button_NextTurn.Enabled = false;
+                this.button_EnemyAction.Enabled = true;
             }
         }
 
